@@ -8,9 +8,12 @@ using UnityEngine;
 
 namespace FerretSmacker
 {
+    [BepInPlugin("com.ferretsmacker", "FerretSmacker", "1.0.0")]
     [BepInDependency(Jotunn.Main.ModGuid)]
     internal partial class FerretSmacker : BaseUnityPlugin
     {
+        private AssetBundle ferretstick;
+
         void Awake()
         {
             // LoadAssets must run first because FerretThing reads the bundle it assigns to
