@@ -16,10 +16,10 @@ namespace FerretSmacker
 
         void Awake()
         {
-            // LoadAssets must run first because FerretThing reads the bundle it assigns to
+            // LoadAssets must run first because AddFerretStick reads the bundle it assigns to
             // ferretstick.
             LoadAssets();
-            FerretThing();
+            AddFerretStick();
         }
 
         private void LoadAssets()
@@ -28,7 +28,7 @@ namespace FerretSmacker
             ferretstick = AssetUtils.LoadAssetBundleFromResources("ferret_shooter", Assembly.GetExecutingAssembly());
         }
 
-        void FerretThing()
+        void AddFerretStick()
         {
             GameObject ferretstickitemprefab = ferretstick.LoadAsset<GameObject>("FerretBeatStick");
             GameObject ferretstickstickprefab = ferretstick.LoadAsset<GameObject>("FerretBeatStick_Stick");
