@@ -30,7 +30,7 @@ namespace FerretSmacker
 
         void AddFerretStick()
         {
-            GameObject ferretstickitemprefab = ferretstick.LoadAsset<GameObject>("FerretBeatStick");
+            GameObject ferretstickprefab = ferretstick.LoadAsset<GameObject>("FerretBeatStick");
             GameObject ferretstickstickprefab = ferretstick.LoadAsset<GameObject>("FerretBeatStick_Stick");
 
             const bool addEquipEffects = true;
@@ -58,7 +58,7 @@ namespace FerretSmacker
             var customItem = new CustomItem(ferretstickstickprefab, addEquipEffects, config);
 
             ItemManager.Instance.AddItem(customItem);
-            PrefabManager.Instance.AddPrefab(ferretstickitemprefab);
+            PrefabManager.Instance.AddPrefab(ferretstickprefab);
         }
     }
 }
