@@ -15,7 +15,10 @@ namespace UnityEngine
 
     public class AssetBundle
     {
-        public T LoadAsset<T>(string name) where T : GameObject, new() { return new T { name = name }; }
+        public T LoadAsset<T>(string name) where T : GameObject, new()
+        {
+            return new T { name = name };
+        }
     }
 }
 
@@ -27,12 +30,16 @@ namespace BepInEx
 
     public class BepInPlugin : Attribute
     {
-        public BepInPlugin(string guid, string name, string version) { }
+        public BepInPlugin(string guid, string name, string version)
+        {
+        }
     }
 
     public class BepInDependency : Attribute
     {
-        public BepInDependency(string guid) { }
+        public BepInDependency(string guid)
+        {
+        }
     }
 }
 
@@ -85,14 +92,20 @@ namespace Jotunn.Managers
     {
         public static readonly ItemManager Instance = new ItemManager();
 
-        public void AddItem(CustomItem item) { Console.WriteLine($"Item {item.ItemConfig.Name} ({item.ItemPrefab.name}): " + string.Join(", ", item.ItemConfig.Requirements.Select(r => $"{r.Amount} {r.Item}"))); }
+        public void AddItem(CustomItem item)
+        {
+            Console.WriteLine($"Item {item.ItemConfig.Name} ({item.ItemPrefab.name}): " + string.Join(", ", item.ItemConfig.Requirements.Select(r => $"{r.Amount} {r.Item}")));
+        }
     }
 
     public class PrefabManager
     {
         public static readonly PrefabManager Instance = new PrefabManager();
 
-        public void AddPrefab(GameObject prefab) { Console.WriteLine("Prefab " + prefab.name); }
+        public void AddPrefab(GameObject prefab)
+        {
+            Console.WriteLine("Prefab " + prefab.name);
+        }
     }
 }
 
@@ -100,6 +113,9 @@ namespace Jotunn.Utils
 {
     public static class AssetUtils
     {
-        public static AssetBundle LoadAssetBundleFromResources(string name, Assembly assembly) { return assembly.GetManifestResourceNames().Contains(name) ? new AssetBundle() : null; }
+        public static AssetBundle LoadAssetBundleFromResources(string name, Assembly assembly)
+        {
+            return assembly.GetManifestResourceNames().Contains(name) ? new AssetBundle() : null;
+        }
     }
 }
